@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace TEMPerHUM
+{
+    public partial class ChangePasswordForm : Form
+    {
+        public ChangePasswordForm()
+        {
+            InitializeComponent();
+        }
+    }
+}
