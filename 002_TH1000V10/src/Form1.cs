@@ -1538,8 +1538,8 @@ namespace TH1000_V1._0
                 }
                 else
                 {
-                    c_corr = -1 * c_corr;
-                    usbbuffOut[4] = Convert.ToByte(256 - realcorr1);
+                    double temp = -1 * realcorr1;
+                    usbbuffOut[4] = Convert.ToByte(256 - temp);
                 }
                 if (realcorr2 >= 0)
                 {
@@ -1834,7 +1834,7 @@ namespace TH1000_V1._0
             {
                 tbx_TimeInterval.Text = Convert.ToString(hScrollBar_EmailInterval.Value - 60);
                 textBox_S_M_H.Text = "minuts";
-                label_timer1by1emailInterval.Text = (Convert.ToInt32(label_Remain.Text) * 1000).ToString();
+                label_timer1by1emailInterval.Text = (Convert.ToInt32(tbx_TimeInterval.Text) * 60 * 1000).ToString();
                 timer1by1Email.Interval = Convert.ToInt32(label_timer1by1emailInterval.Text);
                 timerAlarmEmail.Interval = Convert.ToInt32(label_timer1by1emailInterval.Text);
             }
@@ -1843,7 +1843,7 @@ namespace TH1000_V1._0
             {
                 tbx_TimeInterval.Text = Convert.ToString(hScrollBar_EmailInterval.Value - 120);
                 textBox_S_M_H.Text = "hours";
-                label_timer1by1emailInterval.Text = (Convert.ToInt32(label_Remain.Text) * 1000).ToString();
+                label_timer1by1emailInterval.Text = (Convert.ToInt32(tbx_TimeInterval.Text) * 3600 * 1000).ToString();
                 timer1by1Email.Interval = Convert.ToInt32(label_timer1by1emailInterval.Text);
                 timerAlarmEmail.Interval = Convert.ToInt32(label_timer1by1emailInterval.Text);
             }
@@ -1851,7 +1851,7 @@ namespace TH1000_V1._0
             {
                 tbx_TimeInterval.Text = Convert.ToString(hScrollBar_EmailInterval.Value - 144);
                 textBox_S_M_H.Text = "day";
-                label_timer1by1emailInterval.Text = (Convert.ToInt32(label_Remain.Text) * 1000).ToString();
+                label_timer1by1emailInterval.Text = (Convert.ToInt32(tbx_TimeInterval.Text) * 86400 * 1000).ToString();
                 timer1by1Email.Interval = Convert.ToInt32(label_timer1by1emailInterval.Text);
                 timerAlarmEmail.Interval = Convert.ToInt32(label_timer1by1emailInterval.Text);
 
@@ -1892,7 +1892,7 @@ namespace TH1000_V1._0
             {
                 bl = false;
                 emialerror();
-                if (Properties.Settings.Default.Units)
+                if (Properties.Settings.Default.Language == "简体中文")
                 {
                     System.Windows.Forms.MessageBox.Show("请输入发送邮箱的名称!");
                     return bl;
@@ -1907,7 +1907,7 @@ namespace TH1000_V1._0
             {
                 bl = false;
                 emialerror();
-                if (Properties.Settings.Default.Units)
+                if (Properties.Settings.Default.Language == "简体中文")
                 {
                     System.Windows.Forms.MessageBox.Show("请输入发送邮箱的后缀!");
                     return bl;
@@ -1926,7 +1926,7 @@ namespace TH1000_V1._0
                 {
                     bl = false;
                     emialerror();
-                    if (Properties.Settings.Default.Units)
+                    if (Properties.Settings.Default.Language == "简体中文")
                     {
                         System.Windows.Forms.MessageBox.Show("发送邮箱地址格式不合法！");
                         return bl;
@@ -1942,7 +1942,7 @@ namespace TH1000_V1._0
             {
                 bl = false;
                 emialerror();
-                if (Properties.Settings.Default.Units)
+                if (Properties.Settings.Default.Language == "简体中文")
                 {
                     System.Windows.Forms.MessageBox.Show("请输入发送邮箱的密码!");
                     
@@ -1958,7 +1958,7 @@ namespace TH1000_V1._0
             {
                 bl = false;
                 emialerror();
-                if (Properties.Settings.Default.Units)
+                if (Properties.Settings.Default.Language == "简体中文")
                 {
                     System.Windows.Forms.MessageBox.Show("请输入发送邮箱SMTP!");
                     
@@ -1975,7 +1975,7 @@ namespace TH1000_V1._0
                 {
                     bl = false;
                     emialerror();
-                    if (Properties.Settings.Default.Units)
+                    if (Properties.Settings.Default.Language == "简体中文")
                     {
                         System.Windows.Forms.MessageBox.Show("请输入一个或两个接收邮箱地址！");
                         return bl;
@@ -1994,7 +1994,7 @@ namespace TH1000_V1._0
                 {
                     bl = false;
                     emialerror();
-                    if (Properties.Settings.Default.Units)
+                    if (Properties.Settings.Default.Language == "简体中文")
                     {
                         System.Windows.Forms.MessageBox.Show("接收邮箱地址1不合法！");
                         return bl;
@@ -2013,7 +2013,7 @@ namespace TH1000_V1._0
                 {
                     bl = false;
                     emialerror();
-                    if (Properties.Settings.Default.Units)
+                    if (Properties.Settings.Default.Language == "简体中文")
                     {
                         System.Windows.Forms.MessageBox.Show("接收邮箱地址2不合法！");
                         return bl;
@@ -2138,7 +2138,7 @@ namespace TH1000_V1._0
         {
             if (OuterTemp == null)
             {
-                if (Properties.Settings.Default.Units)
+                if (Properties.Settings.Default.Language == "简体中文")
                 {
                     lbltemperror.Text = "没有设备或未开启读取设备温度";
                 }
@@ -2442,7 +2442,7 @@ namespace TH1000_V1._0
         {
             if (txtrdUpperTemp.Text == "" || txtrdUpperTemp.Text == null)
             {
-                if (Properties.Settings.Default.Units)
+                if (Properties.Settings.Default.Language == "简体中文")
                 {
                     System.Windows.Forms.MessageBox.Show("请输入上限温度值!");
                 }
@@ -2450,7 +2450,7 @@ namespace TH1000_V1._0
             }
             if (txtrdLowerTemp.Text == "" || txtrdLowerTemp.Text == null)
             {
-                if (Properties.Settings.Default.Units)
+                if (Properties.Settings.Default.Language == "简体中文")
                 {
                     System.Windows.Forms.MessageBox.Show("请输入下限温度值!");
                 }
@@ -2468,7 +2468,7 @@ namespace TH1000_V1._0
             catch (Exception)
             {
                 bl1 = false;
-                if (Properties.Settings.Default.Units)
+                if (Properties.Settings.Default.Language == "简体中文")
                 {
                     System.Windows.Forms.MessageBox.Show("请输入正确的温度值!");
                 }
@@ -2495,7 +2495,7 @@ namespace TH1000_V1._0
                         Properties.Settings.Default.RdLowerTemp = d2;
                     }
                     Properties.Settings.Default.Save();
-                    if (Properties.Settings.Default.Units)
+                    if (Properties.Settings.Default.Language == "简体中文")
                     {
                         System.Windows.Forms.MessageBox.Show("设置成功！");
                     }
@@ -2507,7 +2507,7 @@ namespace TH1000_V1._0
                 }
                 else
                 {
-                    if (Properties.Settings.Default.Units)
+                    if (Properties.Settings.Default.Language == "简体中文")
                     {
                         System.Windows.Forms.MessageBox.Show("上限温度报警值应大于下限温度报警值");
                     }
@@ -2528,7 +2528,7 @@ namespace TH1000_V1._0
         {
             if (txtnzUpperTemp.Text == "" || txtnzUpperTemp.Text == null)
             {
-                if (Properties.Settings.Default.Units)
+                if (Properties.Settings.Default.Language == "简体中文")
                 {
                     System.Windows.Forms.MessageBox.Show("请输入上限温度值!");
                 }
@@ -2539,7 +2539,7 @@ namespace TH1000_V1._0
             }
             if (txtnzLowerTemp.Text == "" || txtnzLowerTemp.Text == null)
             {
-                if (Properties.Settings.Default.Units)
+                if (Properties.Settings.Default.Language == "简体中文")
                 {
                     System.Windows.Forms.MessageBox.Show("请输入下限温度值!");
                 }
@@ -2557,7 +2557,7 @@ namespace TH1000_V1._0
             catch (Exception)
             {
                 bl1 = false;
-                if (Properties.Settings.Default.Units)
+                if (Properties.Settings.Default.Language == "简体中文")
                 {
                     System.Windows.Forms.MessageBox.Show("请输入正确的温度值!");
                 }
@@ -2585,7 +2585,7 @@ namespace TH1000_V1._0
                     }
 
                     Properties.Settings.Default.Save();
-                    if (Properties.Settings.Default.Units)
+                    if (Properties.Settings.Default.Language == "简体中文")
                     {
                         System.Windows.Forms.MessageBox.Show("设置成功！");
                     }
@@ -2597,7 +2597,7 @@ namespace TH1000_V1._0
                 }
                 else
                 {
-                    if (Properties.Settings.Default.Units)
+                    if (Properties.Settings.Default.Language == "简体中文")
                     {
                         System.Windows.Forms.MessageBox.Show("上限温度报警值应大于下限温度报警值");
                     }
