@@ -2253,7 +2253,6 @@ namespace TH1000_V1._0
             SmtpClient sc = new SmtpClient();    //實例化SmtpClient對象(实例化SmtpClient对象)
 
             sc.Host = email.STMP;       //發送方SMTP服務器(発送方SMTP服務器)
-            sc.UseDefaultCredentials = true;        //使用其默认凭据进行身份验证
             if (sc.Host == "smtp.gmail.com")
             {
                 sc.Port = 587;
