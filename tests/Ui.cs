@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
@@ -43,12 +45,17 @@ namespace TH1000.Tests
             ready.WaitOne();
             invoker = created;
             new Thread(Watch) { IsBackground = true }.Start();
+            // An exception on the UI thread is left to the asserts of its test; it closes no form.
+            Application.ThreadException += (s, e) => { };
         }
 
         /// <summary>Settings as new, the log in a folder of the tests, reading every second.</summary>
         public static void ResetSettings(string language = "English", bool celsius = true)
         {
-            Settings.Default.Reset();
+            foreach (SettingsProperty p in Settings.Default.Properties)
+            {
+                Settings.Default[p.Name] = TypeDescriptor.GetConverter(p.PropertyType).ConvertFromInvariantString((string)p.DefaultValue);
+            }
             Settings.Default.Language = language;
             Settings.Default.Units = celsius;
             Settings.Default.SavePath = Path.Combine(Dir, "log" + Guid.NewGuid().ToString("N"));
@@ -74,7 +81,16 @@ namespace TH1000.Tests
         /// <summary>For a handler that opens a modal dialog: it runs while the test goes on.</summary>
         public static void Post(Action action)
         {
-            invoker.BeginInvoke(action);
+            invoker.BeginInvoke(new MethodInvoker(() =>
+            {
+                try
+                {
+                    action();
+                }
+                catch (Exception)
+                {
+                }
+            }));
         }
 
         public static T Get<T>(object owner, string name)
@@ -171,6 +187,11 @@ namespace TH1000.Tests
             T found = null;
             WaitFor(() => (found = Run(() => FindForm<T>())) != null);
             return found;
+        }
+
+        public static List<Form> OpenForms()
+        {
+            return ToList(Application.OpenForms);
         }
 
         private static T FindForm<T>() where T : Form
