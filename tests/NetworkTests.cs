@@ -232,7 +232,7 @@ namespace TH1000.Tests
                 Form1 form = Start();
                 LoginForm login = OpenNetworkServices(form);
                 SignIn(login, user.LoginID, user.LoginPwd);
-                Assert.True(Ui.Run(() => Ui.Get<Panel>(login, "panel2").Visible));
+                Assert.True(Ui.WaitFor(() => Ui.Run(() => Ui.Get<Panel>(login, "panel2").Visible)));
                 Ui.Click(login, "button3_Click");
                 Assert.True(Ui.Run(() => Ui.Get<Panel>(login, "panel1").Visible));
                 System.Threading.Thread.Sleep(5000);

@@ -46,12 +46,15 @@ namespace TH1000.Tests
             return Process.Start(start);
         }
 
+        /// <summary>The newest visible main window; the forms of the other tests are hidden first.</summary>
         private static string MainWindow()
         {
+            Ui.Run(() => Ui.OpenForms().ForEach(f => f.Hide()));
             string window = null;
             Assert.True(Ui.WaitFor(() => (window = Run("search --onlyvisible --name \"^TH1000 V1.6$\"")) != "", 30));
             Thread.Sleep(3000);
-            return window.Split('\n')[0];
+            string[] windows = window.Split('\n');
+            return windows[windows.Length - 1];
         }
 
         [Fact]

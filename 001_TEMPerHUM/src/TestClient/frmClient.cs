@@ -31,6 +31,9 @@ namespace TestClient
             LoginForm loginForm = new LoginForm();
             loginForm.frmclient = this;
             loginForm.mainform = mianForm;
+            // The handle is made before Show: Mono marks the thread that owns a form only once its
+            // handle exists, and LoginForm_Load may start the sign-in thread that invokes on it.
+            IntPtr handle = loginForm.Handle;
             loginForm.Show();
         }
 
