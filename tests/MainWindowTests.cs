@@ -113,7 +113,7 @@ namespace TH1000.Tests
             Ui.SetReadings(50, 20);
             Form1 form = Ui.StartMain();
             Assert.True(Ui.WaitFor(() => Ui.Rows(form) >= 1));
-            Ui.Park(form);
+            Ui.Run(() => Ui.Get<RadioButton>(form, "rBStop").Checked = true);
             int rows = Ui.Rows(form);
             System.Threading.Thread.Sleep(2500);
             Assert.Equal(rows, Ui.Rows(form));

@@ -47,6 +47,7 @@ namespace TH1000.Tests
             new Thread(Watch) { IsBackground = true }.Start();
             // An exception on the UI thread is left to the asserts of its test; it closes no form.
             Application.ThreadException += (s, e) => { };
+
         }
 
         /// <summary>Settings as new, the log in a folder of the tests, reading every second.</summary>
@@ -167,14 +168,20 @@ namespace TH1000.Tests
             });
         }
 
-        /// <summary>Closing Form1 ends the process, so a test pauses its reading and hides it.</summary>
+        /// <summary>Closing Form1 ends the process, so a test ends its reading and hides it.</summary>
         public static void Park(Form1 form)
         {
-            Run(() =>
+            Run(() => form.Hide());
+            Thread reading = form.thRead;
+            if (reading != null)
             {
-                Get<RadioButton>(form, "rBStop").Checked = true;
-                form.Hide();
-            });
+                if ((reading.ThreadState & System.Threading.ThreadState.Suspended) != 0)
+                {
+                    reading.Resume();
+                }
+                reading.Abort();
+                reading.Join(5000);
+            }
         }
 
         public static int Rows(Form1 form)
