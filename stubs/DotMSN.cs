@@ -32,13 +32,10 @@ namespace DotMSN
 
     public class ContactEventArgs : EventArgs
     {
-        public Contact Contact { get; set; }
     }
 
     public class MessageEventArgs : EventArgs
     {
-        public Contact Sender { get; set; }
-
         public Message Message { get; set; }
     }
 
@@ -73,18 +70,18 @@ namespace DotMSN
             }
         }
 
-        internal void Run(Contact contact, StreamReader reader)
+        internal void Run(StreamReader reader)
         {
             if (ContactJoin != null)
             {
-                ContactJoin(this, new ContactEventArgs { Contact = contact });
+                ContactJoin(this, new ContactEventArgs());
             }
             string line;
             while ((line = reader.ReadLine()) != null)
             {
                 if (MessageReceived != null)
                 {
-                    MessageReceived(this, new MessageEventArgs { Sender = contact, Message = new Message { Text = line.Trim() } });
+                    MessageReceived(this, new MessageEventArgs { Message = new Message { Text = line.Trim() } });
                 }
             }
         }
@@ -103,7 +100,7 @@ namespace DotMSN
         public event SynchronizationCompletedHandler SynchronizationCompleted;
         public event ConversationCreatedHandler ConversationCreated;
 
-        public const int Port = 1863;
+        private const int Port = 1863;
 
         private TcpListener listener;
         private readonly List<Conversation> conversations = new List<Conversation>();
@@ -193,8 +190,6 @@ namespace DotMSN
                     connection.Close();
                     return;
                 }
-                Contact contact = AllList.Find(c => c.Name == name.Trim()) ?? new Contact { Name = name.Trim() };
-                contact.Status = MSNStatus.Online;
                 Conversation conversation = new Conversation(connection);
                 lock (conversations)
                 {
@@ -204,7 +199,7 @@ namespace DotMSN
                 {
                     ConversationCreated(this, new ConversationEventArgs { Conversation = conversation });
                 }
-                conversation.Run(contact, reader);
+                conversation.Run(reader);
             }
             catch (IOException)
             {
