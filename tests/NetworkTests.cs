@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using ServerTestBLL;
 using ServerTestModel;
@@ -17,6 +18,9 @@ namespace TH1000.Tests
 {
     public class NetworkTests
     {
+        /// <summary>A sign-in takes some 7 seconds; on a busy machine, many more.</summary>
+        private const int SignInSeconds = 60;
+
         /// <summary>The chat server stand-in of stubs/, with what it prints.</summary>
         private sealed class ChatServer : IDisposable
         {
@@ -120,8 +124,14 @@ namespace TH1000.Tests
         private static frmClient SignedIn(Form1 form)
         {
             frmClient client = Ui.Get<frmClient>(form, "client");
-            Assert.True(Ui.WaitFor(() => Ui.Run(() => client.Visible)));
+            Assert.True(Ui.WaitFor(() => Ui.Run(() => client.Visible), SignInSeconds));
             return client;
+        }
+
+        /// <summary>Waits for the end of the sign-in attempt that the form started.</summary>
+        private static void Attempted(LoginForm login)
+        {
+            Assert.True(Ui.Get<Thread>(login, "thread").Join(SignInSeconds * 1000));
         }
 
         private static void CloseClient(Form1 form)
@@ -145,7 +155,7 @@ namespace TH1000.Tests
                 frmClient client = SignedIn(form);
                 Assert.True(Client.IsLogin && Client.IsOnline);
                 Assert.Equal(user.LoginID, Ui.Text(client, "lblUser"));
-                Assert.True(server.Printed(user.LoginID + " signed in"));
+                Assert.True(Ui.WaitFor(() => server.Printed(user.LoginID + " signed in")));
 
                 Ui.Run(() => Ui.Get<ComboBox>(form, "cBLanguage").SelectedItem = "简体中文");
                 Assert.Equal("当前用户:", Ui.Text(client, "label1"));
@@ -165,7 +175,7 @@ namespace TH1000.Tests
             Form1 form = Start(false);
             LoginForm login = OpenNetworkServices(form);
             SignIn(login, user.LoginID, "wrong-password");
-            Assert.True(Ui.WaitForMessage("Login id or password is incorrect"));
+            Assert.True(Ui.WaitForMessage("Login id or password is incorrect", SignInSeconds));
             Assert.True(Ui.Run(() => Ui.Get<Panel>(login, "panel1").Visible));
             SignIn(login, "", "");
             Assert.Equal("*Please enter the login name", Ui.Text(login, "lblLoginIDMsg"));
@@ -189,7 +199,7 @@ namespace TH1000.Tests
                 Form1 form = Start(false);
                 LoginForm login = OpenNetworkServices(form);
                 SignIn(login, "anyone", "secret1");
-                Assert.True(Ui.WaitForMessage("Failed to connect to server!"));
+                Assert.True(Ui.WaitForMessage("Failed to connect to server!", SignInSeconds));
                 Assert.True(Ui.Run(() => Ui.Get<Panel>(login, "panel1").Visible));
                 Ui.Run(() => login.Close());
                 Ui.Park(form);
@@ -210,8 +220,8 @@ namespace TH1000.Tests
                 LoginForm login = OpenNetworkServices(form);
                 SignIn(login, user.LoginID, user.LoginPwd, () => Ui.Get<CheckBox>(login, "ckbAutologin").Checked = true);
                 SignedIn(form);
-                Assert.True(Ui.WaitFor(() => Settings.Default.LoginID == user.LoginID));
-                System.Threading.Thread.Sleep(500);
+                Attempted(login);
+                Assert.Equal(user.LoginID, Settings.Default.LoginID);
                 Assert.True(Settings.Default.IsSavePwd && Settings.Default.IsAutoLogin);
                 Assert.NotEqual(user.LoginPwd, Settings.Default.LoginPwd);
                 CloseClient(form);
@@ -235,7 +245,8 @@ namespace TH1000.Tests
                 Assert.True(Ui.WaitFor(() => Ui.Run(() => Ui.Get<Panel>(login, "panel2").Visible)));
                 Ui.Click(login, "button3_Click");
                 Assert.True(Ui.Run(() => Ui.Get<Panel>(login, "panel1").Visible));
-                System.Threading.Thread.Sleep(5000);
+                Attempted(login);
+                Thread.Sleep(5000);
                 Assert.False(Ui.Run(() => Ui.Get<frmClient>(form, "client").Visible));
                 Assert.False(Client.IsLogin);
                 Ui.Run(() => login.Close());
@@ -369,7 +380,7 @@ namespace TH1000.Tests
             Form1 form = Start(false);
             LoginForm login = OpenNetworkServices(form);
             SignIn(login, user.LoginID, user.LoginPwd);
-            System.Threading.Thread.Sleep(8000);
+            Attempted(login);
             Assert.True(Ui.Run(() => Ui.Get<Panel>(login, "panel1").Visible && !Ui.Get<Panel>(login, "panel2").Visible));
             Assert.False(Ui.Run(() => Ui.Get<frmClient>(form, "client").Visible));
             Assert.False(Client.IsLogin);
