@@ -182,6 +182,7 @@ namespace TH1000.Tests
             Assert.Equal("*Please enter a password", Ui.Text(login, "lblLoginPwdMsg"));
             Assert.False(Ui.Run(() => Ui.Get<Panel>(login, "panel2").Visible));
             Ui.Run(() => login.Close());
+            Assert.True(Ui.Run(() => Ui.Get<frmClient>(form, "client").IsDisposed));
             Ui.Park(form);
         }
 
@@ -218,10 +219,21 @@ namespace TH1000.Tests
             {
                 Form1 form = Start();
                 LoginForm login = OpenNetworkServices(form);
-                SignIn(login, user.LoginID, user.LoginPwd, () => Ui.Get<CheckBox>(login, "ckbAutologin").Checked = true);
+                // Ticking auto sign-in ticks "save password" too; unticking it leaves that ticked.
+                CheckBox auto = Ui.Get<CheckBox>(login, "ckbAutologin");
+                SignIn(login, user.LoginID, user.LoginPwd, () => { auto.Checked = true; auto.Checked = false; });
                 SignedIn(form);
                 Attempted(login);
                 Assert.Equal(user.LoginID, Settings.Default.LoginID);
+                Assert.True(Settings.Default.IsSavePwd && !Settings.Default.IsAutoLogin);
+                CloseClient(form);
+
+                Ui.Run(() => form.Show());
+                login = OpenNetworkServices(form);
+                Assert.Equal(user.LoginPwd, Ui.Text(login, "txtLoginPwd"));
+                SignIn(login, user.LoginID, user.LoginPwd, () => Ui.Get<CheckBox>(login, "ckbAutologin").Checked = true);
+                SignedIn(form);
+                Attempted(login);
                 Assert.True(Settings.Default.IsSavePwd && Settings.Default.IsAutoLogin);
                 Assert.NotEqual(user.LoginPwd, Settings.Default.LoginPwd);
                 CloseClient(form);

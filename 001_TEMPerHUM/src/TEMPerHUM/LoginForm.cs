@@ -25,13 +25,13 @@ namespace TEMPerHUM
         bool loginpwdbl = false;
         UserInfo userInfo = null;
         /// <summary>
-        /// Set to true as soon as Login starts. When it is still false, closing this form also
-        /// closes and disposes frmclient.
+        /// Set to true as soon as Login starts, and back to false when the attempt fails or is
+        /// cancelled. While it is false, closing this form also closes and disposes frmclient.
         /// </summary>
         public bool islogin = false;//是否登录成功
         /// <summary>
-        /// Set by the cancel button so that a failed connection after cancelling shows no error
-        /// box.
+        /// Set by the cancel button, and cleared when a sign-in starts, so that a failed
+        /// connection after cancelling shows no error box.
         /// </summary>
         public bool iscancelbl = false;//是否取消登录
         Thread thread = null;
@@ -164,6 +164,7 @@ namespace TEMPerHUM
             // Set before any work, so that closing this form during the attempt does not close
             // frmclient.
             islogin = true;
+            iscancelbl = false;
             HandelPanelHide handelpanelhide = new HandelPanelHide(HandlePanel);
             // Login runs on a background thread, so control changes go through Invoke on the UI
             // thread.
@@ -259,6 +260,7 @@ namespace TEMPerHUM
                 }
                 else
                 {
+                    islogin = false;
                     if (this.IsHandleCreated)
                     {
                         this.Invoke(handelpanelhide, new object[] { true, false });
@@ -268,6 +270,7 @@ namespace TEMPerHUM
             }
             else//验证失败，登录名或密码错误
             {
+                islogin = false;
                 if (this.IsHandleCreated)
                 {
                     this.Invoke(handelpanelhide, new object[] { true, false });
@@ -338,7 +341,7 @@ namespace TEMPerHUM
             }
             else
             {
-                blsavepwd = false;
+                blsavepwd = ckbsavepwd.Checked;
                 blautologin = false;
             }
         }
@@ -361,6 +364,7 @@ namespace TEMPerHUM
             //关闭线程，隐藏progressbar
             thread.Abort();
             iscancelbl = true;
+            islogin = false;
             
            if (Client.IsLogin)
             {
@@ -381,7 +385,7 @@ namespace TEMPerHUM
         /// current Windows user, so only that account can decrypt it. It is then Base64-encoded to
         /// fit a string setting.
         /// </summary>
-        private static string ProtectPwd(string pwd)
+        internal static string ProtectPwd(string pwd)
         {
             if (string.IsNullOrEmpty(pwd))
                 return pwd;
@@ -393,7 +397,7 @@ namespace TEMPerHUM
         /// A value that is not Base64, or that cannot be decrypted under this user, is returned as
         /// it stands. Null or empty is returned unchanged.
         /// </summary>
-        private static string UnprotectPwd(string stored)
+        internal static string UnprotectPwd(string stored)
         {
             if (string.IsNullOrEmpty(stored))
                 return stored;
