@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -14,16 +17,41 @@ namespace TH1000.Tests
 {
     public class EmailTests
     {
-        /// <summary>An SMTP listener on 127.0.0.1:25 that keeps each mail it is given.</summary>
+        /// <summary>
+        /// An SMTP listener on 127.0.0.1:25 that keeps each mail it is given. With tls, like the
+        /// providers' servers, it takes mail only after STARTTLS; the tests trust its certificate.
+        /// </summary>
         private sealed class SmtpSink : IDisposable
         {
+            private static readonly X509Certificate2 certificate = MakeCertificate();
             private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 25);
+            private readonly bool tls;
             public readonly List<string> Mails = new List<string>();
 
-            public SmtpSink()
+            public SmtpSink(bool tls = false)
             {
+                this.tls = tls;
+                ServicePointManager.ServerCertificateValidationCallback = (s, cert, chain, errors) => cert.GetCertHashString() == certificate.GetCertHashString();
                 listener.Start();
                 new Thread(Serve) { IsBackground = true }.Start();
+            }
+
+            private static X509Certificate2 MakeCertificate()
+            {
+                string name = Path.Combine(Ui.Dir, "smtp");
+                Openssl("req -x509 -newkey rsa:2048 -nodes -days 2 -subj /CN=localhost -keyout " + name + ".key -out " + name + ".crt");
+                Openssl("pkcs12 -export -passout pass: -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1 -inkey " + name + ".key -in " + name + ".crt -out " + name + ".pfx");
+                return new X509Certificate2(name + ".pfx", "");
+            }
+
+            private static void Openssl(string arguments)
+            {
+                ProcessStartInfo start = new ProcessStartInfo("openssl", arguments) { UseShellExecute = false, RedirectStandardError = true };
+                using (Process p = Process.Start(start))
+                {
+                    p.StandardError.ReadToEnd();
+                    p.WaitForExit();
+                }
             }
 
             private void Serve()
@@ -34,13 +62,32 @@ namespace TH1000.Tests
                     {
                         using (TcpClient c = listener.AcceptTcpClient())
                         {
-                            StreamReader r = new StreamReader(c.GetStream());
-                            StreamWriter w = new StreamWriter(c.GetStream()) { AutoFlush = true, NewLine = "\r\n" };
+                            Stream stream = c.GetStream();
+                            StreamReader r = new StreamReader(stream);
+                            StreamWriter w = new StreamWriter(stream) { AutoFlush = true, NewLine = "\r\n" };
                             w.WriteLine("220 sink");
+                            bool secure = false;
                             string line;
                             while ((line = r.ReadLine()) != null && !line.StartsWith("QUIT"))
                             {
-                                if (line.StartsWith("DATA"))
+                                if (line.StartsWith("EHLO"))
+                                {
+                                    w.WriteLine(tls && !secure ? "250-sink\r\n250 STARTTLS" : "250 sink");
+                                }
+                                else if (line.StartsWith("STARTTLS"))
+                                {
+                                    w.WriteLine("220 go on");
+                                    SslStream ssl = new SslStream(stream);
+                                    ssl.AuthenticateAsServer(certificate);
+                                    r = new StreamReader(ssl);
+                                    w = new StreamWriter(ssl) { AutoFlush = true, NewLine = "\r\n" };
+                                    secure = true;
+                                }
+                                else if (tls && !secure)
+                                {
+                                    w.WriteLine("530 STARTTLS first");
+                                }
+                                else if (line.StartsWith("DATA"))
                                 {
                                     w.WriteLine("354 go on");
                                     StringBuilder mail = new StringBuilder();
@@ -52,8 +99,12 @@ namespace TH1000.Tests
                                     {
                                         Mails.Add(mail.ToString());
                                     }
+                                    w.WriteLine("250 ok");
                                 }
-                                w.WriteLine(line != null && line.StartsWith("DATA") ? "354 go on" : "250 ok");
+                                else
+                                {
+                                    w.WriteLine("250 ok");
+                                }
                             }
                             w.WriteLine("221 bye");
                         }
@@ -72,12 +123,13 @@ namespace TH1000.Tests
             public void Dispose()
             {
                 listener.Stop();
+                ServicePointManager.ServerCertificateValidationCallback = null;
             }
         }
 
-        private static Form1 StartWithMail(double thermocouple, double inside, string receiver = "alice@example.com")
+        private static Form1 StartWithMail(double thermocouple, double inside, string receiver = "alice@example.com", bool celsius = true, string smtp = "127.0.0.1")
         {
-            Ui.ResetSettings();
+            Ui.ResetSettings(celsius: celsius);
             Ui.SetReadings(thermocouple, inside);
             Form1 form = Ui.StartMain();
             Assert.True(Ui.WaitFor(() => form.OuterTemp != null));
@@ -86,7 +138,7 @@ namespace TH1000.Tests
                 Ui.Get<ComboBox>(form, "comboBox_emailType").Text = "example.com";
                 Ui.Get<TextBox>(form, "tbx_sendEMailName").Text = "th1000";
                 Ui.Get<TextBox>(form, "tbx_sendEMailPassword").Text = "secret";
-                Ui.Get<TextBox>(form, "textBox4").Text = "127.0.0.1";
+                Ui.Get<TextBox>(form, "textBox4").Text = smtp;
                 Ui.Get<TextBox>(form, "txtreceviceEmailName").Text = receiver;
                 Ui.Get<HScrollBar>(form, "hScrollBar_EmailInterval").Value = 1;
                 Ui.Call(form, "hScrollBar2EmailTimerInterval");
@@ -115,22 +167,28 @@ namespace TH1000.Tests
             Ui.Run(() => Ui.Get<ComboBox>(form, "comboBox_emailType").SelectedIndex = 4);
             Assert.Equal("smtp.163.com", Ui.Text(form, "textBox4"));
             Ui.SetText(form, "tbx_sendEMailName", "th1000");
+            Ui.SetText(form, "tbx_sendEMailPassword", "secret");
             Ui.SetText(form, "txtreceviceEmailName", "alice@example.com");
             Ui.Click(form, "btn_applyemail_Click");
+            Assert.NotEqual("secret", Settings.Default.SendEmailPwd);
             Ui.Park(form);
             form = Ui.StartMain();
             Assert.Equal("163.com", Ui.Text(form, "comboBox_emailType"));
             Assert.Equal("smtp.163.com", Ui.Text(form, "textBox4"));
+            Assert.Equal("secret", Ui.Text(form, "tbx_sendEMailPassword"));
             Assert.Equal("alice@example.com", Ui.Text(form, "txtreceviceEmailName"));
             Ui.Park(form);
         }
 
-        [Fact]
-        public void Continuous_sending_mails_the_readings_at_each_interval()
+        /// <summary>A server named by its host name gets STARTTLS; a loopback address stays plain.</summary>
+        [Theory]
+        [InlineData("127.0.0.1", false)]
+        [InlineData("localhost", true)]
+        public void Continuous_sending_mails_the_readings_at_each_interval(string server, bool tls)
         {
-            using (SmtpSink smtp = new SmtpSink())
+            using (SmtpSink smtp = new SmtpSink(tls))
             {
-                Form1 form = StartWithMail(100.25, 23.5);
+                Form1 form = StartWithMail(100.25, 23.5, smtp: server);
                 Check(form, "ckb_1by1");
                 Assert.True(Ui.WaitFor(() => smtp.Count >= 2));
                 Ui.Park(form);
@@ -143,18 +201,20 @@ namespace TH1000.Tests
             }
         }
 
-        [Fact]
-        public void Alarm_sending_mails_only_when_a_reading_is_outside_its_limits()
+        [Theory]
+        [InlineData(true, "95.00")]
+        [InlineData(false, "203.00")]
+        public void Alarm_sending_mails_only_when_a_reading_is_outside_its_limits(bool celsius, string shown)
         {
             using (SmtpSink smtp = new SmtpSink())
             {
-                Form1 form = StartWithMail(50, 25);
+                Form1 form = StartWithMail(50, 25, celsius: celsius);
                 Check(form, "ckb_AlarmSend");
                 Thread.Sleep(3000);
                 Assert.Equal(0, smtp.Count);
                 Ui.SetReadings(95, 25);
                 Assert.True(Ui.WaitFor(() => smtp.Count >= 1));
-                Assert.Contains("ThermocoupleTemp:\t95.00", smtp.Mails[0]);
+                Assert.Contains("ThermocoupleTemp:\t" + shown, smtp.Mails[0]);
                 Ui.Run(() => Ui.Get<CheckBox>(form, "ckbEmailenable").Checked = false);
                 Ui.Click(form, "ckbEmailenable_Click");
                 Ui.Park(form);

@@ -85,6 +85,10 @@ namespace TH1000.Tests
             Form1 form = Ui.StartMain();
             Assert.True(Ui.WaitForMessage("can't find divice , please check."));
             Assert.Null(form.thRead);
+            Ui.Run(() => Ui.Get<RadioButton>(form, "rBF").Checked = true);
+            Assert.Equal("F", Ui.Text(form, "lbInsideRTS"));
+            Ui.Run(() => Ui.Get<RadioButton>(form, "rBC").Checked = true);
+            Assert.True(Settings.Default.Units);
             Ui.Park(form);
 
             Ui.SetReadings(50, 20);

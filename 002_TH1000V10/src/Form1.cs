@@ -184,12 +184,12 @@ namespace TH1000_V1._0
                //calibration
                 if (pbyCalibrationOutput[4] <= 127)
                 {
-                   vsensor[0].TempCorrection = pbyCalibrationOutput[4] / 4;
+                   vsensor[0].TempCorrection = pbyCalibrationOutput[4] / 4.0;
                 }
                 else
                 {
                    int tempcalibration = 256 - pbyCalibrationOutput[4];
-                   vsensor[0].TempCorrection = -1 * tempcalibration/ 4;
+                   vsensor[0].TempCorrection = -1 * tempcalibration / 4.0;
                 }
 
                if (pbyCalibrationOutput[3] <= 127) //内置温度校准
@@ -538,7 +538,7 @@ namespace TH1000_V1._0
             tbx_sendEMailName.Text = Properties.Settings.Default.SendEmailName;
             comboBox_emailType.Text =Properties.Settings.Default.SendEmailAddress;
             textBox4.Text = Properties.Settings.Default.SendEmailSTMP;
-            tbx_sendEMailPassword.Text = Properties.Settings.Default.SendEmailPwd;
+            tbx_sendEMailPassword.Text = LoginForm.UnprotectPwd(Properties.Settings.Default.SendEmailPwd);
             hScrollBar_EmailInterval.Value = Properties.Settings.Default.Email_hScrollBar;
 
 
@@ -741,7 +741,7 @@ namespace TH1000_V1._0
             {
                 lbThermocoupleRT.Text = "Overflow";
             }
-            if (RealTemperatureMax > m2 && RealTemperature < m1)
+            if (RealTemperatureMax > m2 && RealTemperatureMax < m1)
             {
                 lbThermocoupleMax.Text = RealTemperatureMax.ToString("F2");
             }
@@ -749,7 +749,7 @@ namespace TH1000_V1._0
             {
                 lbThermocoupleMax.Text = "Overflow";
             }
-            if (RealTemperatureMin > m2 && RealTemperature < m1)
+            if (RealTemperatureMin > m2 && RealTemperatureMin < m1)
             {
                 lbThermocoupleMin.Text = RealTemperatureMin.ToString("F2");
             }
@@ -1431,7 +1431,7 @@ namespace TH1000_V1._0
             {
                 tBThermocoupleC.Text = "0";
             }
-            else if (tBInsideC.Text == "") 
+            if (tBInsideC.Text == "") 
             {
                 tBInsideC.Text = "0";
             }
@@ -1622,8 +1622,11 @@ namespace TH1000_V1._0
                     lbThermocoupleRTS.Text = "C";
                     lbInsideRTS.Text = "C";
                     Properties.Settings.Default.Save();
-                    tBThermocoupleC.Text = vsensor[0].TempCorrection.ToString();
-                    tBInsideC.Text = vsensor[1].TempCorrection.ToString();
+                    if (vsensor[0] != null)
+                    {
+                        tBThermocoupleC.Text = vsensor[0].TempCorrection.ToString();
+                        tBInsideC.Text = vsensor[1].TempCorrection.ToString();
+                    }
                     this.lblunits1.Text = "C";
                     this.lblunits2.Text = "C";
                     this.lblunits3.Text = "C";
@@ -1640,18 +1643,21 @@ namespace TH1000_V1._0
                     {
                         thRead.Suspend();
                     }
-                    double thermocoupleMax = vsensor[0].TempMax;
-                    double thermocoupleMin = vsensor[0].TempMin;
-                    double thermocoupleAvg = vsensor[0].TempAvg;
-                    double insideTMax = vsensor[1].TempMax;
-                    double insideTMin = vsensor[1].TempMin;
-                    double insideTAvg = vsensor[1].TempAvg;
-                    vsensor[0].TempMax = (thermocoupleMax - 32) / 1.8;
-                    vsensor[0].TempMin = (thermocoupleMin - 32) / 1.8;
-                    vsensor[0].TempAvg = (thermocoupleAvg - 32) / 1.8;
-                    vsensor[1].TempAvg = (insideTAvg - 32) / 1.8;
-                    vsensor[1].TempMin = (insideTMin - 32) / 1.8;
-                    vsensor[1].TempMax = (insideTMax - 32) / 1.8;
+                    if (vsensor[0] != null)
+                    {
+                        double thermocoupleMax = vsensor[0].TempMax;
+                        double thermocoupleMin = vsensor[0].TempMin;
+                        double thermocoupleAvg = vsensor[0].TempAvg;
+                        double insideTMax = vsensor[1].TempMax;
+                        double insideTMin = vsensor[1].TempMin;
+                        double insideTAvg = vsensor[1].TempAvg;
+                        vsensor[0].TempMax = (thermocoupleMax - 32) / 1.8;
+                        vsensor[0].TempMin = (thermocoupleMin - 32) / 1.8;
+                        vsensor[0].TempAvg = (thermocoupleAvg - 32) / 1.8;
+                        vsensor[1].TempAvg = (insideTAvg - 32) / 1.8;
+                        vsensor[1].TempMin = (insideTMin - 32) / 1.8;
+                        vsensor[1].TempMax = (insideTMax - 32) / 1.8;
+                    }
                     if (thRead != null)
                     {
                         thRead.Resume();
@@ -1687,8 +1693,11 @@ namespace TH1000_V1._0
                     lbThermocoupleRTS.Text = "F";
                     lbInsideRTS.Text = "F";
                     Properties.Settings.Default.Save();
-                    tBThermocoupleC.Text = (vsensor[0].TempCorrection * 1.8 + 32).ToString();
-                    tBInsideC.Text = (vsensor[1].TempCorrection * 1.8 + 32).ToString();
+                    if (vsensor[0] != null)
+                    {
+                        tBThermocoupleC.Text = (vsensor[0].TempCorrection * 1.8 + 32).ToString();
+                        tBInsideC.Text = (vsensor[1].TempCorrection * 1.8 + 32).ToString();
+                    }
                     this.lblunits1.Text = "F";
                     this.lblunits2.Text = "F";
                     this.lblunits3.Text = "F";
@@ -1705,18 +1714,21 @@ namespace TH1000_V1._0
                     {
                         thRead.Suspend();
                     }
-                    double thermocoupleMax = vsensor[0].TempMax;
-                    double thermocoupleMin = vsensor[0].TempMin;
-                    double thermocoupleAvg = vsensor[0].TempAvg;
-                    double insideTMax = vsensor[1].TempMax;
-                    double insideTMin = vsensor[1].TempMin;
-                    double insideTAvg = vsensor[1].TempAvg;
-                    vsensor[0].TempMax = thermocoupleMax * 1.8 + 32;
-                    vsensor[0].TempMin = thermocoupleMin * 1.8 + 32;
-                    vsensor[0].TempAvg = thermocoupleAvg * 1.8 + 32;
-                    vsensor[1].TempAvg = insideTAvg * 1.8 + 32;
-                    vsensor[1].TempMin = insideTMin * 1.8 + 32;
-                    vsensor[1].TempMax = insideTMax * 1.8 + 32;
+                    if (vsensor[0] != null)
+                    {
+                        double thermocoupleMax = vsensor[0].TempMax;
+                        double thermocoupleMin = vsensor[0].TempMin;
+                        double thermocoupleAvg = vsensor[0].TempAvg;
+                        double insideTMax = vsensor[1].TempMax;
+                        double insideTMin = vsensor[1].TempMin;
+                        double insideTAvg = vsensor[1].TempAvg;
+                        vsensor[0].TempMax = thermocoupleMax * 1.8 + 32;
+                        vsensor[0].TempMin = thermocoupleMin * 1.8 + 32;
+                        vsensor[0].TempAvg = thermocoupleAvg * 1.8 + 32;
+                        vsensor[1].TempAvg = insideTAvg * 1.8 + 32;
+                        vsensor[1].TempMin = insideTMin * 1.8 + 32;
+                        vsensor[1].TempMax = insideTMax * 1.8 + 32;
+                    }
                     clearcurve();
                     if (thRead != null)
                     {
@@ -2181,19 +2193,19 @@ namespace TH1000_V1._0
             }
             else
             {
-                if (OuterTemp > (Properties.Settings.Default.RdUpperTemp * 1.8 + 32))
+                if (OuterTemp * 1.8 + 32 > (Properties.Settings.Default.RdUpperTemp * 1.8 + 32))
                 {
                     return true;
                 }
-                if (OuterTemp < (Properties.Settings.Default.RdLowerTemp * 1.8 + 32))
+                if (OuterTemp * 1.8 + 32 < (Properties.Settings.Default.RdLowerTemp * 1.8 + 32))
                 {
                     return true;
                 }
-                if (InnerTemp > (Properties.Settings.Default.NzUpperTemp * 1.8 + 32))
+                if (InnerTemp * 1.8 + 32 > (Properties.Settings.Default.NzUpperTemp * 1.8 + 32))
                 {
                     return true;
                 }
-                if (InnerTemp < (Properties.Settings.Default.NzLowerTemp * 1.8 + 32))
+                if (InnerTemp * 1.8 + 32 < (Properties.Settings.Default.NzLowerTemp * 1.8 + 32))
                 {
                     return true;
                 }
@@ -2268,7 +2280,9 @@ namespace TH1000_V1._0
                 {
 
 
-                    sc.EnableSsl = false;            //SmtpClient使用Smtp协议来发送电子邮件。暂不支持SSL加密连接(不支持SMTP over SSL)
+                    //SmtpClient用STARTTLS加密连接(不支持SMTP over SSL)，本机回环地址(如127.0.0.1)的服务器除外
+                    IPAddress ip;
+                    sc.EnableSsl = !(IPAddress.TryParse(sc.Host, out ip) && IPAddress.IsLoopback(ip));
                 }
             }
             try
@@ -2376,7 +2390,7 @@ namespace TH1000_V1._0
             Properties.Settings.Default.ReceiverEmailName2 = txtrecvName2.Text;
             Properties.Settings.Default.SendEmailAddress = comboBox_emailType.Text;
             Properties.Settings.Default.SendEmailName = tbx_sendEMailName.Text;
-            Properties.Settings.Default.SendEmailPwd = tbx_sendEMailPassword.Text;
+            Properties.Settings.Default.SendEmailPwd = LoginForm.ProtectPwd(tbx_sendEMailPassword.Text);
             Properties.Settings.Default.Subject = txtsubject.Text;
             Properties.Settings.Default.AddRemarks = txtAddRemarks.Text;
             Properties.Settings.Default.SendEmailSTMP = textBox4.Text;
