@@ -44,8 +44,8 @@ namespace TH1000_V1._0
         bool IsSetCalib;
         int count;
         Thread thread;
-        int ii;
-        int jj;
+        int sentcount;
+        int failedcount;
         private frmClient client;
 
         public static int vid = 3141;
@@ -61,7 +61,7 @@ namespace TH1000_V1._0
             {
                 if (rBStart.Checked == true) //stat reading data 开始读取
                 {
-                    IntPtr m_hHidDev = MyDLL.OpenUSBDevice(3141, 29699); //open device
+                    IntPtr m_hHidDev = MyDLL.OpenUSBDevice(vid, pid); //open device
                     if (m_hHidDev.ToInt32() == -1)
                     {
                         if (Properties.Settings.Default.Language=="English")
@@ -153,7 +153,7 @@ namespace TH1000_V1._0
             byte[] pbyBufferOutput = new byte[9];
             byte[] pbyCalibrationOutput = new byte[9];            
 
-            IntPtr m_hHidDev = MyDLL.OpenUSBDevice(3141, 29699);
+            IntPtr m_hHidDev = MyDLL.OpenUSBDevice(vid, pid);
             if (m_hHidDev.ToInt32() == -1)
             {
                 if (Properties.Settings.Default.Language=="English")
@@ -285,7 +285,7 @@ namespace TH1000_V1._0
             {
                 if (isshowbl)
                 {
-                    m_hHidDev = MyDLL.OpenUSBDevice(3141, 29699); //open device 打开设备
+                    m_hHidDev = MyDLL.OpenUSBDevice(vid, pid); //open device 打开设备
                     if (m_hHidDev.ToInt32() != -1)
                     { 
                         isshowbl = false; 
@@ -511,8 +511,7 @@ namespace TH1000_V1._0
         {
             this.Text += SoftVersion;
             tBFolder.Text = Properties.Settings.Default.SavePath; 
-            int s = Properties.Settings.Default.TimeS;
-            nudtimeS.Value = s; 
+            nudtimeS.Value = Properties.Settings.Default.TimeS; 
             nudtimeM.Value = Properties.Settings.Default.TimeM; 
             nudtimeH.Value = Properties.Settings.Default.TimeH;
             //语言存储
@@ -559,7 +558,6 @@ namespace TH1000_V1._0
             txtrecvName.Text = Properties.Settings.Default.ReceiverEmailName1;
             txtreceviceEmailName2.Text = Properties.Settings.Default.ReceiverEmail2;
             txtrecvName2.Text = Properties.Settings.Default.ReceiverEmailName2;
-            bool bl = Properties.Settings.Default.ISEnabledEmail;
             ckbEmailenable.Checked = Properties.Settings.Default.ISEnabledEmail;
             hScrollBar2EmailTimerInterval();
              ckbEmailenable_Click(null,null);
@@ -1501,8 +1499,7 @@ namespace TH1000_V1._0
             double realcorr2 = 0;
 
             byte[] usbbuffOut = new byte[] { 0x00, 0x01, 0x81, 0x03, 0x00, 0x00, 0x00, 0x00, 0x00 };
-            string strC = tBThermocoupleC.Text;
-            x_corr = double.Parse(strC);
+            x_corr = double.Parse(tBThermocoupleC.Text);
             c_corr = double.Parse(tBInsideC.Text);
             if (bUnits == true)
             {
@@ -1553,7 +1550,7 @@ namespace TH1000_V1._0
 
             }
 
-            IntPtr m_hHidDev = MyDLL.OpenUSBDevice(3141, 29699);
+            IntPtr m_hHidDev = MyDLL.OpenUSBDevice(vid, pid);
             ushort wMaxOutputData2 = 9;  //send data 写
             ushort wMaxInputData2 = 9;   //read data 读
             ulong numBytesWritten = 0;
@@ -2056,7 +2053,7 @@ namespace TH1000_V1._0
             {
                 timerAlarmEmail.Enabled = true;
                 timerTiming.Enabled = true;
-                progressBar_emailRemain.Value = (int)progressBar_emailRemain.Maximum;
+                progressBar_emailRemain.Value = progressBar_emailRemain.Maximum;
                 hScrollBar_EmailInterval.Enabled = false;
 
             }
@@ -2290,27 +2287,27 @@ namespace TH1000_V1._0
                 sc.Credentials = new NetworkCredential(strsendmail, strsendmailpass);
                 sc.DeliveryMethod = SmtpDeliveryMethod.Network;
                 sc.Send(mm);
-                this.ii = this.ii + 1;
+                this.sentcount = this.sentcount + 1;
             }
             catch (System.Net.Mail.SmtpException)
             {
-                this.jj = this.jj + 1;
+                this.failedcount = this.failedcount + 1;
             }
             catch (Exception)
             {
-                this.jj = this.jj + 1;
+                this.failedcount = this.failedcount + 1;
             }
             finally
             {
                 changeUIValue sc1 = new changeUIValue(changeText);
-                this.Invoke(sc1, new object[] { ii, jj });
+                this.Invoke(sc1, new object[] { sentcount, failedcount });
             }
         }
-        public delegate void changeUIValue(int ii, int jj);
+        public delegate void changeUIValue(int sentcount, int failedcount);
         //改变文本框的账号状态
-        public void changeText(int ii, int jj)
+        public void changeText(int sentcount, int failedcount)
         {
-            lb_allmail.Text = Convert.ToString(ii) + "/" + Convert.ToString(ii + jj);
+            lb_allmail.Text = Convert.ToString(sentcount) + "/" + Convert.ToString(sentcount + failedcount);
         }
         /// <summary>
         /// 发送邮件内容设置
@@ -2330,19 +2327,7 @@ namespace TH1000_V1._0
             {
                 strDataCelFar = " F";
             }
-            if (OuterTemp != null)
-            {
-                double a; a = (double)this.OuterTemp;
-                a.ToString();
-            }
-
-            if (InnerTemp != null)
-            {
-                double b; b = (double)this.InnerTemp;
-                b.ToString();
-            }
-
-            strEmail = this.txtAddRemarks.Text.ToString() + ":  \n" + "DateTime:" + DateTime.Now.ToString() + "\n" +
+            strEmail = this.txtAddRemarks.Text + ":  \n" + "DateTime:" + DateTime.Now.ToString() + "\n" +
                          "ThermocoupleTemp:\t" + lbThermocoupleRT.Text+ "\n" +
                           "InsideTemp:\t" + lbInsideRT.Text + "\n" +
                             "ThermocoupleMaxTemp:\t" +
